@@ -512,6 +512,10 @@ namespace FallingBall
             graphics = new GraphicsDeviceManager(this);
             Content.RootDirectory = "Content";
             graphics.IsFullScreen = false;
+            // The back buffer takes the display mode's size, as on Android, where LoadContent
+            // scales the layout by it.
+            graphics.PreferredBackBufferWidth = GraphicsAdapter.DefaultAdapter.CurrentDisplayMode.Width;
+            graphics.PreferredBackBufferHeight = GraphicsAdapter.DefaultAdapter.CurrentDisplayMode.Height;
             graphics.SupportedOrientations = DisplayOrientation.Portrait;
             TouchPanel.EnabledGestures = GestureType.Tap | GestureType.HorizontalDrag | GestureType.VerticalDrag;
         }
@@ -2336,8 +2340,8 @@ namespace FallingBall
             }
 
             Matrix tummyT2 = Matrix.CreateTranslation(new Vector3(-tummyOrigin12, 0.0f)) * Matrix.CreateRotationZ(tummyRotation12) * Matrix.CreateTranslation(new Vector3(tummyPosition12, 0.0f));
-            Rectangle boundingSpriteRectangle11 = CalculateBoundingRectangle(new Rectangle(0, 0, tummyTexture12.Width, tummyTexture12.Height), tummyT2);
-            if (ba.ballRectangle.Intersects(boundingSpriteRectangle11))
+            Rectangle boundingSpriteRectangle25 = CalculateBoundingRectangle(new Rectangle(0, 0, tummyTexture12.Width, tummyTexture12.Height), tummyT2);
+            if (ba.ballRectangle.Intersects(boundingSpriteRectangle25))
             {
                 if (IntersectPixels(ba.transform, ba.tex.Width, ba.tex.Height, ba.textureData, tummyT2, tummyTexture12.Width, tummyTexture12.Height, tummy12Data))
                 {

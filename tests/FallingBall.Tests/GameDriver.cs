@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input.Touch;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace FallingBall.Tests
+{
+    /// <summary>
+    /// A real Game1 in an Xvfb window, created as Activity1 creates it and stepped frame by frame
+    /// through its own Update and Draw, 16 ms of game time a frame.
+    /// </summary>
+    public sealed class GameDriver : IDisposable
+    {
+        public static readonly string ScoreFile = Path.Combine(
+            Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "djfoxgamejumper.txt");
+
+        public readonly Game1 Game = new Game1();
+        TimeSpan total;
+
+        public GameDriver()
+        {
+            Game.RunOneFrame();
+        }
+
+        public void Frames(int count = 1)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                var time = new GameTime(total += TimeSpan.FromMilliseconds(16), TimeSpan.FromMilliseconds(16));
+                Call("Update", time);
+                Call("Draw", time);
+            }
+        }
+
+        /// <summary>A touch pressed and released at a point of the 720x1136 layout.</summary>
+        public void Tap(float x, float y)
+        {
+            Touch(TouchLocationState.Pressed, x, y);
+            Frames();
+            Touch(TouchLocationState.Released, x, y);
+            Frames();
+        }
+
+        public static void Touch(TouchLocationState state, float x, float y)
+        {
+            typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.Static | BindingFlags.NonPublic, new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2) })
+                .Invoke(null, new object[] { 1, state, new Vector2(x, y) });
+        }
+
+        public T Get<T>(string field) => (T)Field(field).GetValue(Game);
+
+        public void Set(string field, object value) => Field(field).SetValue(Game, value);
+
+        public string State => Get<Game1.states>("gameState").ToString();
+
+        static FieldInfo Field(string name) =>
+            typeof(Game1).GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+
+        void Call(string method, GameTime time) =>
+            typeof(Game1).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Game, new object[] { time });
+
+        public void Dispose() => Game.Dispose();
+    }
+}
