@@ -51,6 +51,11 @@ namespace FallingBall{
             KeyboardInput();
             #endif
             Position.X = Position.X + velocity.X;
+            // The ball falls until it passes the 600 line; below it, the course scrolls up instead.
+            if (Position.Y <= 600)
+            {
+                Position.Y = Position.Y + velocity.Y;
+            }
             velocity.Y += 0.1f * (float)gameTime.ElapsedGameTime.TotalMilliseconds;
             ballRectangle = new Rectangle((int)Position.X-tex.Width/2, (int)Position.Y-tex.Height/2, tex.Width, tex.Height);
             transform = Matrix.CreateTranslation(new Vector3(-origin, 0.0f)) * Matrix.CreateRotationZ(rotation) * Matrix.CreateTranslation(new Vector3(Position, 0.0f));

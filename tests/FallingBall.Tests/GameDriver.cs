@@ -44,6 +44,20 @@ namespace FallingBall.Tests
             Frames();
         }
 
+        /// <summary>Taps Start with the menu's random draw fixed, so the course is that layout.</summary>
+        public void Start(int layout)
+        {
+            Set("rnd", new FixedDraw(layout));
+            Tap(160, 870);
+        }
+
+        sealed class FixedDraw : Random
+        {
+            readonly int value;
+            public FixedDraw(int value) { this.value = value; }
+            public override int Next(int minValue, int maxValue) => value;
+        }
+
         public static void Touch(TouchLocationState state, float x, float y)
         {
             typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.Static | BindingFlags.NonPublic, new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2) })
