@@ -2756,6 +2756,29 @@ namespace FallingBall
                 }
             }
 
+            Matrix tummyT16 = Matrix.CreateTranslation(new Vector3(-tummyOrigin112e, 0.0f)) * Matrix.CreateRotationZ(tummyRotation112e) * Matrix.CreateTranslation(new Vector3(tummyPosition112e, 0.0f));
+            Rectangle boundingSpriteRectangle26 = CalculateBoundingRectangle(new Rectangle(0, 0, tummyTexture112e.Width, tummyTexture112e.Height), tummyT16);
+            if (ba.ballRectangle.Intersects(boundingSpriteRectangle26))
+            {
+                if (IntersectPixels(ba.transform, ba.tex.Width, ba.tex.Height, ba.textureData, tummyT16, tummyTexture112e.Width, tummyTexture112e.Height, tummy112eData))
+                {
+                    if (!playSound)
+                    {
+                        UpdateVuurwerk(ba.Position);
+                        blastSound.Play();
+                        playSound = true;
+                    }
+                    isgameover = true;
+                    counter += gameTime.ElapsedGameTime;
+                    y = counter.Seconds;
+
+                    if (y >= 2)
+                    {
+                        gameState = states.gameOver;
+                    }
+                }
+            }
+
             Matrix tummyT21 = Matrix.CreateTranslation(new Vector3(-tummyOrigin12e, 0.0f)) * Matrix.CreateRotationZ(tummyRotation12e) * Matrix.CreateTranslation(new Vector3(tummyPosition12e, 0.0f));
             Rectangle boundingSpriteRectangle31 = CalculateBoundingRectangle(new Rectangle(0, 0, tummyTexture12e.Width, tummyTexture12e.Height), tummyT21);
             if (ba.ballRectangle.Intersects(boundingSpriteRectangle31))
@@ -2922,11 +2945,14 @@ namespace FallingBall
             if (intersectsPixel(ba.ballRectangle, ba.textureData,
                             bulletRectangle, bulletData))
             {
-
-                // Without a playSound guard, every frame of contact adds particles and plays the
-                // sound again.
-                UpdateVuurwerk(ba.Position);
-                blastSound.Play();
+                // Like every other branch, playSound lets the blast and particles fire once per
+                // crash, not on every frame of contact.
+                if (!playSound)
+                {
+                    UpdateVuurwerk(ba.Position);
+                    blastSound.Play();
+                    playSound = true;
+                }
                 isgameover = true;
                 counter += gameTime.ElapsedGameTime;
                 y = counter.Seconds;

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input.Touch;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -63,6 +66,20 @@ namespace FallingBall.Tests
             typeof(TouchPanel).GetMethod("AddEvent", BindingFlags.Static | BindingFlags.NonPublic, new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2) })
                 .Invoke(null, new object[] { 1, state, new Vector2(x, y) });
         }
+
+        /// <summary>
+        /// How many times an effect was played since the game began: Update, called here without
+        /// the framework's dispatcher, leaves every played instance in MonoGame's pool.
+        /// </summary>
+        public static int Plays(SoundEffect effect)
+        {
+            var pool = typeof(SoundEffect).Assembly.GetType("Microsoft.Xna.Framework.Audio.SoundEffectInstancePool");
+            var playing = (List<SoundEffectInstance>)pool.GetField("_playingInstances", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var effectField = typeof(SoundEffectInstance).GetField("_effect", BindingFlags.Instance | BindingFlags.NonPublic);
+            return playing.Count(instance => effectField.GetValue(instance) == effect);
+        }
+
+        public int Bursts => Game.Components.OfType<vuurwerk>().Count();
 
         public T Get<T>(string field) => (T)Field(field).GetValue(Game);
 
