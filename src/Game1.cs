@@ -711,6 +711,8 @@ namespace FallingBall
             // Subscribed once here. The start and help handlers are instead re-added on every
             // Update, so their handlers pile up.
             VolButton.Click += VolButton_Click;
+            MediaPlayer.IsRepeating = true;
+            MediaPlayer.Play(backGrounSound);
         }
 
 
@@ -748,7 +750,9 @@ namespace FallingBall
         private void VolButton_Click(object sender, System.EventArgs e)
         {
             soundCount++;
-
+            // The same parity that picks the icon in Draw: odd mutes, even brings the sound back.
+            MediaPlayer.IsMuted = soundCount % 2 != 0;
+            SoundEffect.MasterVolume = soundCount % 2 != 0 ? 0f : 1f;
         }
 
         private void helpButton_Click(object sender, EventArgs e)

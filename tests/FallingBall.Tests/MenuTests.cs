@@ -1,3 +1,5 @@
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Media;
 using Xunit;
 
 namespace FallingBall.Tests
@@ -18,6 +20,25 @@ namespace FallingBall.Tests
             using var driver = new GameDriver();
             driver.Tap(560, 870);
             Assert.Equal("help", driver.State);
+        }
+
+        [Fact]
+        public void EachVolumeTapSwitchesTheIconAndTheSound()
+        {
+            using var driver = new GameDriver();
+            Assert.Same(driver.Game.backGrounSound, MediaPlayer.Queue.ActiveSong);
+            Assert.Equal(MediaState.Playing, MediaPlayer.State);
+            Assert.True(MediaPlayer.IsRepeating);
+
+            driver.Tap(360, 870);
+            Assert.Equal(1, driver.Get<int>("soundCount") % 2);
+            Assert.True(MediaPlayer.IsMuted);
+            Assert.Equal(0f, SoundEffect.MasterVolume);
+
+            driver.Tap(360, 870);
+            Assert.Equal(0, driver.Get<int>("soundCount") % 2);
+            Assert.False(MediaPlayer.IsMuted);
+            Assert.Equal(1f, SoundEffect.MasterVolume);
         }
 
         [Fact]
