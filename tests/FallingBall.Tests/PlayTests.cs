@@ -25,5 +25,42 @@ namespace FallingBall.Tests
             Assert.True(driver.Game.squareCircPos.Y < 12400);
             Assert.False(driver.Game.isgameover);
         }
+
+        [Fact]
+        public void MeetingTheStarScoresPlaysTheCoinShowsTheExplosionAndMovesTheStarDown()
+        {
+            using var driver = new GameDriver();
+            driver.Start(1);
+            driver.Set("starOrigin", new Vector2(300, 200));
+            driver.Frames();
+            Assert.Equal(1, driver.Get<int>("playerScore"));
+            Assert.Equal(1, GameDriver.Plays(driver.Game.pointSound));
+            Assert.Equal(900, driver.Get<Vector2>("starOrigin").Y);
+            Assert.Equal(new Vector2(300, 200), driver.Get<Vector2>("pos"));
+            Assert.True(driver.Get<bool>("isCollding"));
+            Assert.Equal(1, driver.Get<int>("currentexplosion"));
+
+            driver.Frames(23);
+            Assert.False(driver.Get<bool>("isCollding"));
+            Assert.Equal(0, driver.Get<int>("currentexplosion"));
+            Assert.Equal(1, driver.Get<int>("playerScore"));
+        }
+
+        [Fact]
+        public void OnceSquareCircPassesTheTopTheCourseIsLaidDownAgain()
+        {
+            using var driver = new GameDriver();
+            driver.Start(1);
+            driver.Game.squareCircPos.Y = -150;
+            driver.Frames();
+            Assert.Equal(-150, driver.Game.squareCircPos.Y);
+
+            driver.Game.squareCircPos.Y = -201;
+            driver.Frames();
+            Assert.Equal(11700, driver.Game.squareCircPos.Y);
+            Assert.Equal(1300, driver.Game.leftGearPosition.Y);
+            Assert.Equal(6300, driver.Game.tummyPosition1.Y);
+            Assert.Equal(7410, driver.Game.tummyPosition112e.Y);
+        }
     }
 }
