@@ -56,13 +56,15 @@ namespace Microsoft.Xna.Framework
             int type = Marshal.ReadInt32(sdlEvent);
             byte button = Marshal.ReadByte(sdlEvent, 16);
             bool leftButton = type == SDL_MOUSEMOTION ? (button & 1) != 0 : button == 1;
-            var position = new Vector2(Marshal.ReadInt32(sdlEvent, 20), Marshal.ReadInt32(sdlEvent, 24));
-            if (type == SDL_MOUSEBUTTONDOWN && leftButton)
-                addTouchEvent.Invoke(null, new object[] { 0, TouchLocationState.Pressed, position });
-            else if (type == SDL_MOUSEMOTION && leftButton)
-                addTouchEvent.Invoke(null, new object[] { 0, TouchLocationState.Moved, position });
-            else if (type == SDL_MOUSEBUTTONUP && leftButton)
-                addTouchEvent.Invoke(null, new object[] { 0, TouchLocationState.Released, position });
+            TouchLocationState? state = !leftButton ? null : type switch
+            {
+                SDL_MOUSEBUTTONDOWN => TouchLocationState.Pressed,
+                SDL_MOUSEMOTION => TouchLocationState.Moved,
+                SDL_MOUSEBUTTONUP => TouchLocationState.Released,
+                _ => null,
+            };
+            if (state != null)
+                addTouchEvent.Invoke(null, new object[] { 0, state.Value, new Vector2(Marshal.ReadInt32(sdlEvent, 20), Marshal.ReadInt32(sdlEvent, 24)) });
             return 1;
         }
     }
