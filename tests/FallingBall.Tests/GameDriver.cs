@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -25,6 +26,7 @@ namespace FallingBall.Tests
 
         public GameDriver()
         {
+            new Activity1().SetContentView(null);
             Game.RunOneFrame();
         }
 
@@ -33,6 +35,9 @@ namespace FallingBall.Tests
             for (int i = 0; i < count; i++)
             {
                 var time = new GameTime(total += TimeSpan.FromMilliseconds(16), TimeSpan.FromMilliseconds(16));
+                // SDL's events, taken as the desktop loop takes them before each frame.
+                var platform = typeof(Game).GetField("Platform", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Game);
+                platform.GetType().GetMethod("SdlRunLoop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(platform, null);
                 Call("Update", time);
                 Call("Draw", time);
             }
@@ -60,6 +65,18 @@ namespace FallingBall.Tests
             public FixedDraw(int value) { this.value = value; }
             public override int Next(int minValue, int maxValue) => value;
         }
+
+        /// <summary>The Escape key goes down in SDL, as from the keyboard.</summary>
+        public static void PressEscape()
+        {
+            IntPtr sdl = (IntPtr)typeof(Game).Assembly.GetType("Sdl").GetField("NativeLibrary", BindingFlags.Static | BindingFlags.Public).GetValue(null);
+            var keyDown = new byte[56];
+            BitConverter.GetBytes(0x300).CopyTo(keyDown, 0);
+            BitConverter.GetBytes(27).CopyTo(keyDown, 20);
+            Marshal.GetDelegateForFunctionPointer<SdlPushEvent>(NativeLibrary.GetExport(sdl, "SDL_PushEvent"))(keyDown);
+        }
+
+        delegate int SdlPushEvent(byte[] sdlEvent);
 
         public static void Touch(TouchLocationState state, float x, float y)
         {
