@@ -1,4 +1,6 @@
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Input.Touch;
 using Xunit;
 
 namespace FallingBall.Tests
@@ -23,6 +25,32 @@ namespace FallingBall.Tests
             driver.Frames(3);
             Assert.Equal(fallen, ba.Position.Y);
             Assert.True(driver.Game.squareCircPos.Y < 12400);
+            Assert.False(driver.Game.isgameover);
+        }
+
+        [Fact]
+        public void AHeldTouchSteersTheBallRightToTheWallWhereItBouncesAndReleaseStopsIt()
+        {
+            using var driver = new GameDriver();
+            driver.Start(1);
+            ball ba = driver.Get<ball>("ba");
+            var bounce = driver.Game.Content.Load<SoundEffect>("bounce");
+
+            GameDriver.Touch(TouchLocationState.Pressed, 700, 900);
+            driver.Frames();
+            for (float x = ba.Position.X; x + 8 < 690; x += 8)
+            {
+                driver.Frames();
+                Assert.Equal(x + 8, ba.Position.X);
+            }
+            Assert.Equal(0, GameDriver.Plays(bounce));
+            driver.Frames();
+            Assert.Equal(690, ba.Position.X);
+            Assert.Equal(1, GameDriver.Plays(bounce));
+
+            GameDriver.Touch(TouchLocationState.Released, 700, 900);
+            driver.Frames(3);
+            Assert.Equal(690, ba.Position.X);
             Assert.False(driver.Game.isgameover);
         }
 
