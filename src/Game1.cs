@@ -751,8 +751,9 @@ namespace FallingBall
         {
             soundCount++;
             // The same parity that picks the icon in Draw: odd mutes, even brings the sound back.
-            MediaPlayer.IsMuted = soundCount % 2 != 0;
-            SoundEffect.MasterVolume = soundCount % 2 != 0 ? 0f : 1f;
+            bool muted = soundCount % 2 != 0;
+            MediaPlayer.IsMuted = muted;
+            SoundEffect.MasterVolume = muted ? 0f : 1f;
         }
 
         private void helpButton_Click(object sender, EventArgs e)

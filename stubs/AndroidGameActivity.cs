@@ -24,7 +24,7 @@ namespace Microsoft.Xna.Framework
         delegate IntPtr SdlJoystickOpen(int deviceIndex);
         delegate int SdlJoystickSetVirtualButton(IntPtr joystick, int button, byte value);
 
-        static SdlEventFilter pointerWatch;
+        static SdlEventFilter eventWatch;
         static SdlJoystickSetVirtualButton setBackButton;
         static IntPtr backPad;
         static readonly MethodInfo addTouchEvent = typeof(TouchPanel).GetMethod("AddEvent", Internal, new[] { typeof(int), typeof(TouchLocationState), typeof(Vector2) });
@@ -50,14 +50,16 @@ namespace Microsoft.Xna.Framework
             // The SDL library that MonoGame loaded and pumps; it is new for each game, as MonoGame quits
             // SDL when a game is disposed.
             IntPtr sdl = (IntPtr)typeof(Game).Assembly.GetType("Sdl").GetField("NativeLibrary", Internal).GetValue(null);
-            pointerWatch = OnSdlEvent;
-            Marshal.GetDelegateForFunctionPointer<SdlAddEventWatch>(NativeLibrary.GetExport(sdl, "SDL_AddEventWatch"))(pointerWatch, IntPtr.Zero);
+            eventWatch = OnSdlEvent;
+            SdlFunction<SdlAddEventWatch>(sdl, "SDL_AddEventWatch")(eventWatch, IntPtr.Zero);
 
             // SDL maps button 4 of a virtual game controller to its Back button.
-            int device = Marshal.GetDelegateForFunctionPointer<SdlJoystickAttachVirtual>(NativeLibrary.GetExport(sdl, "SDL_JoystickAttachVirtual"))(SDL_JOYSTICK_TYPE_GAMECONTROLLER, 6, 15, 0);
-            backPad = Marshal.GetDelegateForFunctionPointer<SdlJoystickOpen>(NativeLibrary.GetExport(sdl, "SDL_JoystickOpen"))(device);
-            setBackButton = Marshal.GetDelegateForFunctionPointer<SdlJoystickSetVirtualButton>(NativeLibrary.GetExport(sdl, "SDL_JoystickSetVirtualButton"));
+            int device = SdlFunction<SdlJoystickAttachVirtual>(sdl, "SDL_JoystickAttachVirtual")(SDL_JOYSTICK_TYPE_GAMECONTROLLER, 6, 15, 0);
+            backPad = SdlFunction<SdlJoystickOpen>(sdl, "SDL_JoystickOpen")(device);
+            setBackButton = SdlFunction<SdlJoystickSetVirtualButton>(sdl, "SDL_JoystickSetVirtualButton");
         }
+
+        static T SdlFunction<T>(IntPtr sdl, string name) => Marshal.GetDelegateForFunctionPointer<T>(NativeLibrary.GetExport(sdl, name));
 
         /// <summary>
         /// Left button down is Pressed, motion while it is down is Moved, up is Released. SDL's

@@ -22,12 +22,15 @@ namespace FallingBall.Tests
             Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "djfoxgamejumper.txt");
 
         public readonly Game1 Game = new Game1();
+        readonly Action takeSdlEvents;
         TimeSpan total;
 
         public GameDriver()
         {
             new Activity1().SetContentView(null);
             Game.RunOneFrame();
+            var platform = typeof(Game).GetField("Platform", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Game);
+            takeSdlEvents = platform.GetType().GetMethod("SdlRunLoop", BindingFlags.Instance | BindingFlags.NonPublic).CreateDelegate<Action>(platform);
         }
 
         public void Frames(int count = 1)
@@ -36,8 +39,7 @@ namespace FallingBall.Tests
             {
                 var time = new GameTime(total += TimeSpan.FromMilliseconds(16), TimeSpan.FromMilliseconds(16));
                 // SDL's events, taken as the desktop loop takes them before each frame.
-                var platform = typeof(Game).GetField("Platform", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Game);
-                platform.GetType().GetMethod("SdlRunLoop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(platform, null);
+                takeSdlEvents();
                 Call("Update", time);
                 Call("Draw", time);
             }
