@@ -708,9 +708,12 @@ namespace FallingBall
             // Must run after every texture above has loaded, because it copies pixel data from
             // each one.
             initializeTextures();
-            // Subscribed once here. The start and help handlers are instead re-added on every
-            // Update, so their handlers pile up.
+            // Each button's handler is subscribed once, here.
             VolButton.Click += VolButton_Click;
+            startButton.Click += startButton_Click;
+            startButton1.Click += startButton1_Click;
+            helpButton.Click += helpButton_Click;
+            exitButton.Click += exitButton_Click;
             MediaPlayer.IsRepeating = true;
             MediaPlayer.Play(backGrounSound);
         }
@@ -1443,14 +1446,16 @@ namespace FallingBall
 
 
                 bool touchHandled = false;
-                // Every button is tested, whatever the current state. A touch over a button that
-                // isn't drawn in that state still fires its Click.
-                if (startButton.ProcessTouch(transformedPosition) 
+                // Only the buttons drawn in the current state are tested: start, help and volume
+                // on the menu, start and close on the game-over screen.
+                if ((gameState == states.menu
+                    && (startButton.ProcessTouch(transformedPosition) 
                     || helpButton.ProcessTouch(transformedPosition) 
                     || VolButton.ProcessTouch(transformedPosition)
-                    || muteButton.ProcessTouch(transformedPosition)
-                    || startButton1.ProcessTouch(transformedPosition)
-                    || exitButton.ProcessTouch(transformedPosition)
+                    || muteButton.ProcessTouch(transformedPosition)))
+                    || (gameState == states.gameOver
+                    && (startButton1.ProcessTouch(transformedPosition)
+                    || exitButton.ProcessTouch(transformedPosition)))
                     
                 )
                     touchHandled = true;
@@ -1631,12 +1636,6 @@ namespace FallingBall
         /// <param name="gameTime">Provides a snapshot of timing values.</param>
         protected override void Update(GameTime gameTime)
         {
-            // These handlers are added again on every frame, so one tap runs them once for each
-            // frame that has passed. startButton1_Click resets the course each time, so the
-            // repeats give the same end state.
-            startButton.Click += startButton_Click;
-            startButton1.Click += startButton1_Click;
-
             switch (gameState)
             {
                 case states.menu:
@@ -1646,7 +1645,6 @@ namespace FallingBall
                         Android.OS.Process.KillProcess(Android.OS.Process.MyPid());
                     }
                     touch();
-                    helpButton.Click += helpButton_Click;
                     menuGearRectangle = new Rectangle((int)menuGearPosition.X, (int)menuGearPosition.Y, menuGearTexture.Width, menuGearTexture.Height);
                     menuGearOrigin = new Vector2(menuGearRectangle.Width / 2, menuGearRectangle.Height / 2);
 
@@ -1966,8 +1964,6 @@ namespace FallingBall
 
                     }
 
-                    exitButton.Click += exitButton_Click;
-
                     break;
                 case states.help:
 
@@ -2037,10 +2033,11 @@ namespace FallingBall
                 Components.RemoveAt(Vuurwerkjes - MaxVuurwerkjes);
             }
 
-            // The counter wraps at 15, so the removal index stays below 8.
+            // At 15 the counter goes back to MaxVuurwerkjes - 1, so the removal index stays below 8
+            // and the components stay at seven.
             if (Vuurwerkjes >= 15)
             {
-                Vuurwerkjes = 0;
+                Vuurwerkjes = MaxVuurwerkjes - 1;
             }
 
 

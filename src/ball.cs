@@ -78,13 +78,13 @@ namespace FallingBall{
             if (Keyboard.GetState().IsKeyDown(Keys.Left) || Keyboard.GetState().IsKeyDown(Keys.A))
             {
                 move-=.01f * (float)gt.ElapsedGameTime.TotalMilliseconds;
-                velocity.X = -5 * (float)gt.ElapsedGameTime.TotalMilliseconds;
+                velocity.X = -ballSpeed;
                 rotation=-0.07f;
             }
             else if (Keyboard.GetState().IsKeyDown(Keys.Right) || Keyboard.GetState().IsKeyDown(Keys.D))
             {
                 move+=.01f * (float)gt.ElapsedGameTime.TotalMilliseconds;
-                velocity.X = 5 * (float)gt.ElapsedGameTime.TotalMilliseconds;
+                velocity.X = ballSpeed;
                 rotation=0.07f;
             }
             else
@@ -131,24 +131,24 @@ namespace FallingBall{
             if (Math.Abs(gps.ThumbSticks.Left.X) > 0f)
             {
                 move = 8.0f * gps.ThumbSticks.Left.X;
-                velocity.X -= move;
+                velocity.X = move;
             }
 
             if (gps.DPad.Left == ButtonState.Pressed)
             {
                 move = 5.0f;
-                velocity.X -= move;
+                velocity.X = -move;
             }
             else if (gps.DPad.Right == ButtonState.Pressed)
             {
                 move = 5.0f;
-                velocity.X += move;
+                velocity.X = move;
             }
         }
 
         public void Draw(SpriteBatch spriteBatch)
         {
-            spriteBatch.Draw(tex, ballRectangle, null, Color.White, rotation, origin, SpriteEffects.None, 0);
+            spriteBatch.Draw(tex, Position, null, Color.White, rotation, origin, 1f, SpriteEffects.None, 0);
         }
     }
 }

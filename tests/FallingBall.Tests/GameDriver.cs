@@ -71,14 +71,30 @@ namespace FallingBall.Tests
         /// <summary>The Escape key goes down in SDL, as from the keyboard.</summary>
         public static void PressEscape()
         {
-            IntPtr sdl = (IntPtr)typeof(Game).Assembly.GetType("Sdl").GetField("NativeLibrary", BindingFlags.Static | BindingFlags.Public).GetValue(null);
             var keyDown = new byte[56];
             BitConverter.GetBytes(0x300).CopyTo(keyDown, 0);
             BitConverter.GetBytes(27).CopyTo(keyDown, 20);
-            Marshal.GetDelegateForFunctionPointer<SdlPushEvent>(NativeLibrary.GetExport(sdl, "SDL_PushEvent"))(keyDown);
+            Sdl<SdlPushEvent>("SDL_PushEvent")(keyDown);
+        }
+
+        /// <summary>
+        /// Moves an axis (SDL_JoystickSetVirtualAxis) or a button (SDL_JoystickSetVirtualButton) of
+        /// game pad one, the activity's virtual pad; the game sees it from the next frame on.
+        /// </summary>
+        public static void Pad(string function, int index, int value)
+        {
+            IntPtr pad = (IntPtr)typeof(AndroidGameActivity).GetField("backPad", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Sdl<SdlSetVirtual>(function)(pad, index, value);
         }
 
         delegate int SdlPushEvent(byte[] sdlEvent);
+        delegate int SdlSetVirtual(IntPtr joystick, int index, int value);
+
+        static T Sdl<T>(string function)
+        {
+            IntPtr sdl = (IntPtr)typeof(Game).Assembly.GetType("Sdl").GetField("NativeLibrary", BindingFlags.Static | BindingFlags.Public).GetValue(null);
+            return Marshal.GetDelegateForFunctionPointer<T>(NativeLibrary.GetExport(sdl, function));
+        }
 
         public static void Touch(TouchLocationState state, float x, float y)
         {

@@ -29,6 +29,24 @@ namespace FallingBall.Tests
         }
 
         [Fact]
+        public void ATapWhereAButtonOfTheOtherScreenSitsDoesNothing()
+        {
+            File.WriteAllText(GameDriver.ScoreFile, "0");
+            using var driver = new GameDriver();
+            // The game-over screen's start, then the menu's start, volume and help.
+            driver.Tap(330, 570);
+            Assert.Equal("menu", driver.State);
+
+            driver.Start(1);
+            EndWithScore(driver, 1);
+            driver.Tap(160, 870);
+            driver.Tap(360, 870);
+            driver.Tap(560, 870);
+            Assert.Equal("gameOver", driver.State);
+            Assert.Equal(0, driver.Get<int>("soundCount"));
+        }
+
+        [Fact]
         public void RestartResetsScoreBallAndCourseAndPlaysAgain()
         {
             File.WriteAllText(GameDriver.ScoreFile, "0");

@@ -1,3 +1,4 @@
+using System.Reflection;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Media;
 using Xunit;
@@ -39,6 +40,23 @@ namespace FallingBall.Tests
             Assert.Equal(0, driver.Get<int>("soundCount") % 2);
             Assert.False(MediaPlayer.IsMuted);
             Assert.Equal(1f, SoundEffect.MasterVolume);
+        }
+
+        [Fact]
+        public void EachButtonKeepsOneHandlerHoweverManyFramesPass()
+        {
+            using var driver = new GameDriver();
+            driver.Frames(20);
+            driver.Start(1);
+            driver.Frames(20);
+            driver.Set("gameState", Game1.states.gameOver);
+            driver.Frames(20);
+            foreach (string button in new[] { "startButton", "startButton1", "helpButton", "exitButton", "VolButton" })
+            {
+                object clicked = driver.Get<object>(button);
+                var handlers = (System.Delegate)clicked.GetType().GetField("Click", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(clicked);
+                Assert.Single(handlers.GetInvocationList());
+            }
         }
 
         [Fact]

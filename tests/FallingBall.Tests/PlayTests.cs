@@ -1,5 +1,7 @@
+using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using Xunit;
 
@@ -52,6 +54,59 @@ namespace FallingBall.Tests
             driver.Frames(3);
             Assert.Equal(690, ba.Position.X);
             Assert.False(driver.Game.isgameover);
+        }
+
+        [Fact]
+        public void TheLeftStickAndTheDPadSteerRightAtASteadySpeed()
+        {
+            using var driver = new GameDriver();
+            driver.Start(1);
+            ball ba = driver.Get<ball>("ba");
+
+            // Axis 0 is the left stick's x; button 14 is D-pad right.
+            GameDriver.Pad("SDL_JoystickSetVirtualAxis", 0, 32767);
+            for (int frame = 0; frame < 3; frame++)
+            {
+                float x = ba.Position.X;
+                driver.Frames();
+                Assert.Equal(x + 8, ba.Position.X);
+            }
+
+            GameDriver.Pad("SDL_JoystickSetVirtualAxis", 0, 0);
+            GameDriver.Pad("SDL_JoystickSetVirtualButton", 14, 1);
+            for (int frame = 0; frame < 3; frame++)
+            {
+                float x = ba.Position.X;
+                driver.Frames();
+                Assert.Equal(x + 5, ba.Position.X);
+            }
+        }
+
+        [Fact]
+        public void TheBallIsDrawnOverItsCollisionBox()
+        {
+            using var driver = new GameDriver();
+            driver.Start(1);
+            driver.Frames(30);
+            ball ba = driver.Get<ball>("ba");
+            var device = driver.Game.GraphicsDevice;
+            using var target = new RenderTarget2D(device, 720, 1136);
+            using var batch = new SpriteBatch(device);
+            device.SetRenderTarget(target);
+            device.Clear(Color.Transparent);
+            batch.Begin();
+            ba.Draw(batch);
+            batch.End();
+            device.SetRenderTarget(null);
+
+            var pixels = new Color[720 * 1136];
+            target.GetData(pixels);
+            var drawn = Enumerable.Range(0, pixels.Length).Where(i => pixels[i].A > 0).ToList();
+            int left = drawn.Min(i => i % 720), top = drawn.Min(i => i / 720);
+            Assert.Equal(ba.ballRectangle.Width, drawn.Max(i => i % 720) + 1 - left);
+            // The box is cut to whole pixels, the sprite is not.
+            Assert.InRange(left - ba.ballRectangle.Left, 0, 1);
+            Assert.InRange(top - ba.ballRectangle.Top, 0, 1);
         }
 
         [Fact]
