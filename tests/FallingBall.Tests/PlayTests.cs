@@ -62,24 +62,23 @@ namespace FallingBall.Tests
             using var driver = new GameDriver();
             driver.Start(1);
             ball ba = driver.Get<ball>("ba");
+            void MovesRightEachFrameBy(float step)
+            {
+                for (int frame = 0; frame < 3; frame++)
+                {
+                    float x = ba.Position.X;
+                    driver.Frames();
+                    Assert.Equal(x + step, ba.Position.X);
+                }
+            }
 
             // Axis 0 is the left stick's x; button 14 is D-pad right.
             GameDriver.Pad("SDL_JoystickSetVirtualAxis", 0, 32767);
-            for (int frame = 0; frame < 3; frame++)
-            {
-                float x = ba.Position.X;
-                driver.Frames();
-                Assert.Equal(x + 8, ba.Position.X);
-            }
+            MovesRightEachFrameBy(8);
 
             GameDriver.Pad("SDL_JoystickSetVirtualAxis", 0, 0);
             GameDriver.Pad("SDL_JoystickSetVirtualButton", 14, 1);
-            for (int frame = 0; frame < 3; frame++)
-            {
-                float x = ba.Position.X;
-                driver.Frames();
-                Assert.Equal(x + 5, ba.Position.X);
-            }
+            MovesRightEachFrameBy(5);
         }
 
         [Fact]
