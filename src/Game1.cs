@@ -1949,7 +1949,7 @@ namespace FallingBall
                     touch();
                     // Runs every gameOver frame. A file holding anything other than an integer
                     // makes Convert throw.
-                    int score = (Convert.ToInt32(ReadFile1()));
+                    int score = Convert.ToInt32(ReadFile1());
 
                     if (playerScore > score)
                     {
@@ -2017,10 +2017,6 @@ namespace FallingBall
         private void UpdateVuurwerk(Vector2 pos)
         {
 
-            Vector2 VuurwerkPosition = Vector2.Zero;
-            VuurwerkPosition.X = pos.X;
-            VuurwerkPosition.Y = pos.Y;
-
             Vuurwerkjes++;
             Vuurwerk = new vuurwerk(this, 1);
             Components.Add(Vuurwerk);
@@ -2041,7 +2037,7 @@ namespace FallingBall
             }
 
 
-            Vuurwerk.AddParticles(VuurwerkPosition);
+            Vuurwerk.AddParticles(pos);
 
 
 
@@ -3045,11 +3041,11 @@ namespace FallingBall
             // The all-zero value is default(Color), which means initColor has not run yet.
             if (cl == new Color(0, 0, 0, 0))
             {
-                base.GraphicsDevice.Clear(Color.White);
+                GraphicsDevice.Clear(Color.White);
             }
             else
             {
-                base.GraphicsDevice.Clear(cl);
+                GraphicsDevice.Clear(cl);
 
             }
 

@@ -35,8 +35,7 @@ namespace FallingBall
             TTL--;
             // About one sixth. Each update adds 120 * 0.1667 = 20 to the vertical speed, so
             // particles fall fast.
-            double num = 0.1666666716337204;
-            Velocity = new Vector2(Velocity.X, Velocity.Y + Particle.GRAVITY_ACCEL * (float)num);
+            Velocity = new Vector2(Velocity.X, Velocity.Y + GRAVITY_ACCEL * (1f / 6f));
             Position = new Vector2(Position.X + Velocity.X, Position.Y + Velocity.Y);
             Angle += AngularVelocity;
         }

@@ -61,7 +61,7 @@ namespace FallingBall
             for (int i = 0; i < particles.Count; i++)
             {
                 particles[i].Draw(spriteBatch);
-                spriteBatch.Draw(particles[i].Texture, particles[i].Position, null, particles[i].Color, particles[i].Angle, new Vector2((float)particles[i].Texture.Width / 2f, (float)particles[i].Texture.Height / 2f), particles[i].Size, SpriteEffects.None, 0f);
+                spriteBatch.Draw(particles[i].Texture, particles[i].Position, null, particles[i].Color, particles[i].Angle, new Vector2(particles[i].Texture.Width / 2f, particles[i].Texture.Height / 2f), particles[i].Size, SpriteEffects.None, 0f);
             }
         }
 

@@ -44,10 +44,10 @@ namespace FallingBall
         /// </summary>
         public override void Draw(GameTime gameTime)
         {
-            ((Game1)game).SpriteBatch.Begin(SpriteSortMode.Texture,
+            game.SpriteBatch.Begin(SpriteSortMode.Texture,
                 BlendState.Additive);
-            particleEngine.Draw(((Game1)game).SpriteBatch);
-            ((Game1)game).SpriteBatch.End();
+            particleEngine.Draw(game.SpriteBatch);
+            game.SpriteBatch.End();
         }
     }
 }
