@@ -30,7 +30,7 @@ namespace FallingBall
         /// This one shared generator sits behind the static Random property and RandomBetween.
         /// Other fields create their own Random instances.
         /// </summary>
-        private static Random random11 = new Random();
+        private static Random random = new Random();
 
         /// <summary>
         /// Index into exp for the star-pickup animation. Draw advances it by one frame per draw
@@ -70,10 +70,10 @@ namespace FallingBall
         /// Whole seconds of counter since the first fatal contact. The state changes to gameOver
         /// once this reaches 2.
         /// </summary>
-        int y;
+        int secondsSinceCrash;
 
         Texture2D starTexture;
-        Vector2 starOrigin;
+        Vector2 starPosition;
         Vector2 pos;
         Rectangle starRectangle;
 
@@ -402,7 +402,7 @@ namespace FallingBall
         Vector2 arcOrigin1e;
         float arcRotation1e;
 
-        Vector2 startY;
+        Vector2 ballStartPosition;
 
         Texture2D cursorTexture;
         public Rectangle cursorRectangle;
@@ -470,8 +470,8 @@ namespace FallingBall
         /// Background clear colour chosen by initColor. Before the first restart it is still
         /// default(Color), and Draw then clears to white.
         /// </summary>
-        Color cl;
-        int random = 0;
+        Color backgroundColor;
+        int layout = 0;
 
         public bool isgameover = false;
         public bool reached = false;
@@ -481,7 +481,7 @@ namespace FallingBall
         public static Random Random {
             get
             {
-                return random11;
+                return random;
             }
         }
 
@@ -491,7 +491,7 @@ namespace FallingBall
         /// </summary>
         public static float RandomBetween(float min, float max)
         {
-            return min + (float)random11.NextDouble() * (max - min);
+            return min + (float)random.NextDouble() * (max - min);
         }
 
 
@@ -577,8 +577,8 @@ namespace FallingBall
            
           
 
-            startY = new Vector2(300, 300);
-            ba = new ball(Content.Load<Texture2D>("ball2"), startY, Content.Load<SoundEffect>("bounce"));
+            ballStartPosition = new Vector2(300, 300);
+            ba = new ball(Content.Load<Texture2D>("ball2"), ballStartPosition, Content.Load<SoundEffect>("bounce"));
 
             pointSound = Content.Load<SoundEffect>("coinSound");
             blastSound = Content.Load<SoundEffect>("blast1");
@@ -793,7 +793,7 @@ namespace FallingBall
             arcPosition1e.Y -= 0.18f * t;
             squareCircPos.Y -= 0.18f * t;
             // Moving the star with the course keeps its offset from the obstacles fixed.
-            starOrigin.Y -= 0.18f * t;
+            starPosition.Y -= 0.18f * t;
 
         }
 
@@ -991,20 +991,20 @@ namespace FallingBall
             isgameover = false;
             playSound = false;
             ba.Position = new Vector2(320, 200);
-            starOrigin = new Vector2(325, 700);
+            starPosition = new Vector2(325, 700);
             counter = TimeSpan.Zero;
-            y = 0;
+            secondsSinceCrash = 0;
 
             playerScore = 0;
             // The upper bound of Next is exclusive, so this yields 1 to 6. The check for 7 below
             // never fires.
-            random = rnd.Next(1, 7);
-            if (random == 7)
+            layout = rnd.Next(1, 7);
+            if (layout == 7)
             {
-                random = 6;
+                layout = 6;
             }
 
-            switch (random)
+            switch (layout)
             {
                 case 1:
                     menuGearPosition = new Vector2(160, 355);
@@ -1551,18 +1551,18 @@ namespace FallingBall
         {
             // Looks for the file under MyDocuments. On Android that resolves to the app's private
             // files directory.
-            bool intot = false;
+            bool exists = false;
 
             if (System.IO.File.Exists(System.IO.Path.Combine(System.Environment.GetFolderPath(
             System.Environment.SpecialFolder.MyDocuments), url)))
             {
-                intot = true;
+                exists = true;
             }
             else
             {
-                intot = false;
+                exists = false;
             }
-            return intot;
+            return exists;
         }
 
         /// <summary>
@@ -1654,11 +1654,11 @@ namespace FallingBall
                     rotation += 0.02f;
 
                     // This value is overwritten by initializePos on the next line.
-                    random = rnd.Next(1, 20);
+                    layout = rnd.Next(1, 20);
                     // The course is rebuilt on every menu frame. Play therefore always starts from
                     // a fresh layout, and the menu gears stay where the layout puts them.
                     initializePos();
-                    starOrigin = new Vector2(325, 700);
+                    starPosition = new Vector2(325, 700);
                     break;
                 case states.playing:
 
@@ -1670,7 +1670,7 @@ namespace FallingBall
                     // two-second counter keeps adding up.
                     if (!isgameover)
                     {
-                        starRectangle = new Rectangle((int)starOrigin.X, (int)starOrigin.Y,starTexture.Width, starTexture.Height);
+                        starRectangle = new Rectangle((int)starPosition.X, (int)starPosition.Y,starTexture.Width, starTexture.Height);
                         leftGearRectangle = new Rectangle((int)leftGearPosition.X, (int)leftGearPosition.Y, leftGearTexture.Width, leftGearTexture.Height);
                         leftGearOrigin = new Vector2(leftGearRectangle.Width / 2, leftGearRectangle.Height / 2);
 
@@ -1931,10 +1931,10 @@ namespace FallingBall
 
                             isCollding = true;
                             pointSound.Play();
-                            pos = new Vector2(starOrigin.X, starOrigin.Y);
+                            pos = new Vector2(starPosition.X, starPosition.Y);
                             // The star jumps 700 pixels further down the course, so it can be
                             // picked up only once per frame.
-                            starOrigin.Y += 700;
+                            starPosition.Y += 700;
 
                             playerScore++;
 
@@ -2073,9 +2073,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2097,9 +2097,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2121,9 +2121,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2145,9 +2145,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2167,9 +2167,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2189,9 +2189,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2212,9 +2212,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2235,9 +2235,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2259,9 +2259,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2282,9 +2282,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2305,9 +2305,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2328,9 +2328,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2351,9 +2351,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2374,9 +2374,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2398,9 +2398,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2421,9 +2421,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2445,9 +2445,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2468,9 +2468,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2491,9 +2491,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2514,9 +2514,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2537,9 +2537,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2560,9 +2560,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2583,9 +2583,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2606,9 +2606,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2629,9 +2629,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2653,9 +2653,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2676,9 +2676,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2699,9 +2699,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2722,9 +2722,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2745,9 +2745,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2768,9 +2768,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2791,9 +2791,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2814,9 +2814,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2837,9 +2837,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2861,9 +2861,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2884,9 +2884,9 @@ namespace FallingBall
                     }
                     isgameover = true;
                     counter += gameTime.ElapsedGameTime;
-                    y = counter.Seconds;
+                    secondsSinceCrash = counter.Seconds;
 
-                    if (y >= 2)
+                    if (secondsSinceCrash >= 2)
                     {
                         gameState = states.gameOver;
                     }
@@ -2912,9 +2912,9 @@ namespace FallingBall
                 }
                 isgameover = true;
                 counter += gameTime.ElapsedGameTime;
-                y = counter.Seconds;
+                secondsSinceCrash = counter.Seconds;
 
-                if (y >= 2)
+                if (secondsSinceCrash >= 2)
                 {
                     gameState = states.gameOver;
                 }
@@ -2931,9 +2931,9 @@ namespace FallingBall
                 }
                 isgameover = true;
                 counter += gameTime.ElapsedGameTime;
-                y = counter.Seconds;
+                secondsSinceCrash = counter.Seconds;
 
-                if (y >= 2)
+                if (secondsSinceCrash >= 2)
                 {
                     gameState = states.gameOver;
                 }
@@ -2953,9 +2953,9 @@ namespace FallingBall
                 }
                 isgameover = true;
                 counter += gameTime.ElapsedGameTime;
-                y = counter.Seconds;
+                secondsSinceCrash = counter.Seconds;
 
-                if (y >= 2)
+                if (secondsSinceCrash >= 2)
                 {
                     gameState = states.gameOver;
                 }
@@ -2976,54 +2976,54 @@ namespace FallingBall
             switch (nextColor)
             {
                 case 1:
-                    cl = Color.White;
+                    backgroundColor = Color.White;
                     break;
                 case 2:
                     // Alpha 1 out of 255 is almost transparent. Clear shows the colour as given.
-                    cl = new Color(129, 236, 236, alpha: 1);
+                    backgroundColor = new Color(129, 236, 236, alpha: 1);
                     break;
                 case 3:
-                    cl = new Color(85, 239, 196, alpha: 1);
+                    backgroundColor = new Color(85, 239, 196, alpha: 1);
                     break;
                 case 4:
-                    cl = new Color(162, 155, 254, alpha: 1);
+                    backgroundColor = new Color(162, 155, 254, alpha: 1);
                     break;
                 case 5:
-                    cl = new Color(253, 121, 168, alpha: 1);
+                    backgroundColor = new Color(253, 121, 168, alpha: 1);
                     break;
                 case 6:
-                    cl = new Color(246, 229, 141, alpha: 1);
+                    backgroundColor = new Color(246, 229, 141, alpha: 1);
                     break;
                 case 7:
-                    cl = new Color(126, 214, 223, alpha: 1);
+                    backgroundColor = new Color(126, 214, 223, alpha: 1);
                     break;
                 case 8:
-                    cl = new Color(255, 121, 121, alpha: 1);
+                    backgroundColor = new Color(255, 121, 121, alpha: 1);
                     break;
                 case 9:
-                    cl = new Color(223, 249, 251, alpha: 1);
+                    backgroundColor = new Color(223, 249, 251, alpha: 1);
                     break;
                 case 10:
-                    cl = new Color(109, 33, 79, alpha: 1);
+                    backgroundColor = new Color(109, 33, 79, alpha: 1);
                     break;
                 case 11:
-                    cl = new Color(85, 230, 193, alpha: 1);
+                    backgroundColor = new Color(85, 230, 193, alpha: 1);
                     break;
                 case 12:
-                    cl = new Color(37, 204, 247, alpha: 1);
+                    backgroundColor = new Color(37, 204, 247, alpha: 1);
                     break;
                 case 13:
-                    cl = new Color(255, 234, 167, 1);
+                    backgroundColor = new Color(255, 234, 167, 1);
                     break;
                 case 14:
-                    cl = new Color(85, 239, 196, alpha: 1);
+                    backgroundColor = new Color(85, 239, 196, alpha: 1);
                     break;
                 case 15:
-                    cl = new Color(154, 236, 219, 1);
+                    backgroundColor = new Color(154, 236, 219, 1);
                     break;
 
                 default:
-                    cl = new Color(154, 236, 219, 1);
+                    backgroundColor = new Color(154, 236, 219, 1);
                     break;
 
             }
@@ -3039,13 +3039,13 @@ namespace FallingBall
 
 
             // The all-zero value is default(Color), which means initColor has not run yet.
-            if (cl == new Color(0, 0, 0, 0))
+            if (backgroundColor == new Color(0, 0, 0, 0))
             {
                 GraphicsDevice.Clear(Color.White);
             }
             else
             {
-                GraphicsDevice.Clear(cl);
+                GraphicsDevice.Clear(backgroundColor);
 
             }
 

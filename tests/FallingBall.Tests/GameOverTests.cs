@@ -64,7 +64,7 @@ namespace FallingBall.Tests
             Assert.Equal(0, ba.velocity.Y);
             Assert.Equal(12400, driver.Game.squareCircPos.Y);
             Assert.False(driver.Game.isgameover);
-            Assert.NotEqual(default, driver.Get<Color>("cl"));
+            Assert.NotEqual(default, driver.Get<Color>("backgroundColor"));
         }
     }
 }

@@ -113,11 +113,11 @@ namespace FallingBall.Tests
         {
             using var driver = new GameDriver();
             driver.Start(1);
-            driver.Set("starOrigin", new Vector2(300, 200));
+            driver.Set("starPosition", new Vector2(300, 200));
             driver.Frames();
             Assert.Equal(1, driver.Get<int>("playerScore"));
             Assert.Equal(1, GameDriver.Plays(driver.Game.pointSound));
-            Assert.Equal(900, driver.Get<Vector2>("starOrigin").Y);
+            Assert.Equal(900, driver.Get<Vector2>("starPosition").Y);
             Assert.Equal(new Vector2(300, 200), driver.Get<Vector2>("pos"));
             Assert.True(driver.Get<bool>("isCollding"));
             Assert.Equal(1, driver.Get<int>("currentexplosion"));
