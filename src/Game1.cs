@@ -64,7 +64,7 @@ namespace FallingBall
         Texture2D gvTexture;
 
         private Texture2D yourScore;
-        private Texture2D bestScore1;
+        private Texture2D bestScore;
 
         /// <summary>
         /// Whole seconds of counter since the first fatal contact. The state changes to gameOver
@@ -91,7 +91,7 @@ namespace FallingBall
         /// The best score as text, read back from the save file while in the gameOver state. It
         /// stays empty until the first game over.
         /// </summary>
-        string bestcore = "";
+        string bestScoreText = "";
 
         int playerScore = 0;
 
@@ -593,7 +593,7 @@ namespace FallingBall
            menuRodTexture1 = Content.Load<Texture2D>("leftRod");
 
             yourScore = Content.Load<Texture2D>("yourScore");
-            bestScore1 = Content.Load<Texture2D>("bestScore");
+            bestScore = Content.Load<Texture2D>("bestScore");
 
             List<Texture2D> circleTexture = new List<Texture2D>();
             circleTexture.Add(Content.Load<Texture2D>("circle"));
@@ -1956,11 +1956,11 @@ namespace FallingBall
 
                         modifyFile(playerScore.ToString());
                         // Reading the file back shows exactly what was stored.
-                        bestcore = ReadFile1();
+                        bestScoreText = ReadFile1();
                     }
                     else
                     {
-                        bestcore = ReadFile1();
+                        bestScoreText = ReadFile1();
 
                     }
 
@@ -3171,11 +3171,11 @@ namespace FallingBall
 
 
                     spriteBatch.Draw(yourScore, new Vector2(200, 700), Color.White);
-                    spriteBatch.Draw(bestScore1, new Vector2(200, 800), Color.White);
+                    spriteBatch.Draw(bestScore, new Vector2(200, 800), Color.White);
 
 
                     spriteBatch.DrawString(yourScoreFont, playerScore.ToString(), new Vector2(500, 700), Color.CornflowerBlue);
-                    spriteBatch.DrawString(bestScoreFont, bestcore, new Vector2(500, 800), Color.CornflowerBlue);
+                    spriteBatch.DrawString(bestScoreFont, bestScoreText, new Vector2(500, 800), Color.CornflowerBlue);
 
                     break;
                 case states.help:

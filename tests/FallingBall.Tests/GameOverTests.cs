@@ -21,11 +21,11 @@ namespace FallingBall.Tests
             driver.Start(1);
             EndWithScore(driver, 5);
             Assert.Equal("5", File.ReadAllText(GameDriver.ScoreFile));
-            Assert.Equal("5", driver.Get<string>("bestcore"));
+            Assert.Equal("5", driver.Get<string>("bestScoreText"));
 
             EndWithScore(driver, 2);
             Assert.Equal("5", File.ReadAllText(GameDriver.ScoreFile));
-            Assert.Equal("5", driver.Get<string>("bestcore"));
+            Assert.Equal("5", driver.Get<string>("bestScoreText"));
         }
 
         [Fact]
